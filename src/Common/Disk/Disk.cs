@@ -108,8 +108,7 @@ namespace TalriRix.Library.Common.Disk
             {
                 ArrayList tempFiles = new ArrayList();
                 FileInfo[] tf1 = minfo.GetFiles("*.*", searchOption);
-                // The pattern is lower-cased before it is compiled, but each file name is matched
-                // as it stands, and Regex matching is case-sensitive by default.
+                // The pattern and each file name are lower-cased, so the mask ignores case.
                 Regex r = new Regex(maskRegEx.ToLower());
                 foreach (FileInfo f in tf1)
                 {
@@ -120,7 +119,7 @@ namespace TalriRix.Library.Common.Disk
                         // names that do not. For example, the mask "\.tmp$" with ExcludeMask
                         // copies every non-hidden file except names ending in ".tmp". Hidden files
                         // are left out in both modes.
-                        if (r.IsMatch(f.Name))
+                        if (r.IsMatch(f.Name.ToLower()))
                         {
                             if (maskSpec == FileMaskSpecification.IncludeMask)
                             {
@@ -952,9 +951,8 @@ namespace TalriRix.Library.Common.Disk
                 len = (long)(100 * len / 1024) / 100.0;
                 order++;
             }
-            // Without decimals the value is rounded to a whole number. That pattern has no
-            // required digit, so a value of zero prints no digits before the unit.
-            string result = string.Format(sizes[order], (showDecimals ? len.ToString("###,###,##0.##") : len.ToString("###,###,###")));
+            // Without decimals the value is rounded to a whole number.
+            string result = string.Format(sizes[order], (showDecimals ? len.ToString("###,###,##0.##") : len.ToString("###,###,##0")));
 
             if (size < 0)
             {
@@ -1100,9 +1098,9 @@ namespace TalriRix.Library.Common.Disk
             {
                 bool includeDrive = true;
 
-                // A ready drive whose root contains a folder with that fixed name is always left
-                // out, whatever the other filters say.
-                if (i.IsReady && Directory.Exists(i.RootDirectory.FullName + Path.DirectorySeparatorChar + "TrueCrypt"))
+                // With hideTrueCrypt, a ready drive whose root contains a folder with that fixed
+                // name is left out, whatever the other filters say.
+                if (hideTrueCrypt && i.IsReady && Directory.Exists(i.RootDirectory.FullName + Path.DirectorySeparatorChar + "TrueCrypt"))
                 {
                     includeDrive = false;
                 }
