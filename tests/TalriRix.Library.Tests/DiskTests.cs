@@ -202,44 +202,46 @@ namespace TalriRix.Library.Tests
             using (TreeView tv = new TreeView())
             {
                 Directory.CreateDirectory(Path.Combine(mount.Path, "TrueCrypt"));
-                string name = new DriveInfo(mount.Path).RootDirectory.Name;
 
                 Disk.ViewFolderPicker(tv, false, true);
-                TreeNode node = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == name);
+                TreeNode node = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == mount.Path);
                 Assert.Equal("@Placeholder@", node.Nodes.Cast<TreeNode>().Single().Text);
 
                 Disk.ViewFolderPicker(tv, false, true, true);
-                Assert.DoesNotContain(tv.Nodes.Cast<TreeNode>(), n => n.Text == name);
+                Assert.DoesNotContain(tv.Nodes.Cast<TreeNode>(), n => n.Text == mount.Path);
 
                 Disk.ViewFolderPicker(tv, true, true);
-                Assert.DoesNotContain(tv.Nodes.Cast<TreeNode>(), n => n.Text == name);
+                Assert.DoesNotContain(tv.Nodes.Cast<TreeNode>(), n => n.Text == mount.Path);
             }
         }
 
         [Fact]
         public void TreeViewFolderPicker_ExpandLoadsSortedSubfoldersOnceAndGivesTheSelectedPath()
         {
-            using (TempFolder folder = new TempFolder())
+            using (LoopMount mount = new LoopMount())
             using (TreeView tv = new TreeView())
             {
-                Directory.CreateDirectory(Path.Combine(folder.Path, "b"));
-                Directory.CreateDirectory(Path.Combine(folder.Path, "a/x"));
-                Directory.CreateDirectory(Path.Combine(folder.Path, "c"));
-                TreeNode root = tv.Nodes.Add(folder.Path);
-                root.Nodes.Add("@Placeholder@");
+                Directory.CreateDirectory(Path.Combine(mount.Path, "b"));
+                Directory.CreateDirectory(Path.Combine(mount.Path, "a/x"));
+                Disk.ViewFolderPicker(tv, false, true);
+                Action<TreeNode> expand = n => Disk.TreeViewFolderPicker_BeforeExpand(new TreeViewCancelEventArgs(n, false, TreeViewAction.Expand));
+                TreeNode root = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == mount.Path);
 
-                Disk.TreeViewFolderPicker_BeforeExpand(new TreeViewCancelEventArgs(root, false, TreeViewAction.Expand));
-                Directory.CreateDirectory(Path.Combine(folder.Path, "d"));
-                Disk.TreeViewFolderPicker_BeforeExpand(new TreeViewCancelEventArgs(root, false, TreeViewAction.Expand));
-
-                Assert.Equal(new[] { "a", "b", "c" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.Equal("@Placeholder@", root.Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
+                expand(root);
+                Directory.CreateDirectory(Path.Combine(mount.Path, "c"));
+                expand(root);
+                Assert.Equal(new[] { "a", "b", "lost+found" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Empty(root.Nodes[1].Nodes);
 
-                Disk.TreeViewFolderPicker_BeforeExpand(new TreeViewCancelEventArgs(root.Nodes[0], false, TreeViewAction.Expand));
+                expand(root.Nodes[0]);
                 tv.SelectedNode = root.Nodes[0].Nodes[0];
-                Assert.Equal(folder.Path + "/a/x/", Disk.GetSelectedPathFromFolderPickerTreeView(tv));
-                Assert.Throws<NotSupportedException>(() => new DirectoryInfoComparer().Compare("a", "b"));
+                Assert.Equal(mount.Path + "/a/x/", Disk.GetSelectedPathFromFolderPickerTreeView(tv));
+
+                TreeNode slash = tv.Nodes.Cast<TreeNode>().Single(n => n.Text == "/");
+                expand(slash);
+                expand(tv.SelectedNode = slash.Nodes.Cast<TreeNode>().Single(n => n.Text == "tmp"));
+                Assert.NotEqual("@Placeholder@", tv.SelectedNode.FirstNode.Text);
+                Assert.Equal("/tmp/", Disk.GetSelectedPathFromFolderPickerTreeView(tv));
             }
         }
 

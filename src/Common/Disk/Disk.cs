@@ -915,10 +915,10 @@ namespace TalriRix.Library.Common.Disk
             TreeNode selectedNode = tv.SelectedNode;
 
             // The path is built from the selected node up to the root, with each node's text and a
-            // separator put in front.
+            // separator put in front; a root such as "C:\" or "/" keeps its own single separator.
             for (TreeNode n = selectedNode; (n != null); n = n.Parent)
             {
-                sb.Insert(0, n.Text + Path.DirectorySeparatorChar);
+                sb.Insert(0, n.Text.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar);
             }
 
             return SetDirectorySeparator(sb.ToString());
@@ -1051,11 +1051,11 @@ namespace TalriRix.Library.Common.Disk
             if (e.Node.Nodes.Count == 1 && e.Node.FirstNode.Text == "@Placeholder@")
             {
                 // The full path is rebuilt from the node texts, walking up through the parents to
-                // the drive root.
+                // the drive root, without doubling the separator a root already ends with.
                 string path = e.Node.Text;
                 for (TreeNode n = e.Node.Parent; (n != null); n = n.Parent)
                 {
-                    path = path.Insert(0, n.Text + Path.DirectorySeparatorChar);
+                    path = path.Insert(0, n.Text.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar);
                 }
 
                 if (Directory.Exists(path))
@@ -1127,7 +1127,7 @@ namespace TalriRix.Library.Common.Disk
                     // Drives that are not ready, such as an empty card reader, get no node at all.
                     if (i.IsReady)
                     {
-                        TreeNode dirNode = tv.Nodes.Add(i.RootDirectory.Name);
+                        TreeNode dirNode = tv.Nodes.Add(i.RootDirectory.FullName);
 
                         try
                         {
