@@ -57,6 +57,7 @@ namespace TalriRix.Library.Tests
         [InlineData(@"\.txt$", FileMaskSpecification.IncludeMask, false, new[] { "Keep.TXT" })]
         [InlineData(@"\.LOG$", FileMaskSpecification.ExcludeMask, true, new[] { "Keep.TXT", "sub/deep.txt" })]
         [InlineData(@"\.LOG$", FileMaskSpecification.ExcludeMask, false, new[] { "Keep.TXT" })]
+        [InlineData(@"^\D+\.txt$", FileMaskSpecification.IncludeMask, true, new[] { "Keep.TXT", "sub/deep.txt" })]
         public void CopyDirectory_MaskSelectsVisibleFilesIgnoringCase(string mask, FileMaskSpecification spec, bool includeSubDirs, string[] expected)
         {
             using (TempFolder source = new TempFolder())
@@ -102,10 +103,9 @@ namespace TalriRix.Library.Tests
                 Assert.Equal(3, bar.Maximum);
                 Assert.Equal(3, bar.Value);
 
-                // Errors return false without a log entry on this overload.
                 long log = TestSupport.LogLength();
                 Assert.False(Disk.CopyFileProgress(Path.Combine(folder.Path, "missing"), target, bar));
-                Assert.Equal(log, TestSupport.LogLength());
+                Assert.Contains("FileNotFoundException", TestSupport.LogSince(log));
             }
         }
 
@@ -194,6 +194,11 @@ namespace TalriRix.Library.Tests
                 Assert.Equal(2, totalBar.Value);
                 Assert.Equal(3, fileBar.Value);
                 Assert.Equal(File.ReadAllBytes(files[1].FullName), File.ReadAllBytes(Path.Combine(target.Path, "b")));
+
+                // A failed first file fails the set, though the last one copies; no files is no failure.
+                Directory.CreateDirectory(Path.Combine(target.Path, "again/a"));
+                Assert.False(Disk.CopyFilesProgress(files, Path.Combine(target.Path, "again"), fileBar, totalBar));
+                Assert.True(Disk.CopyFilesProgress(new FileInfo[0], target.Path, fileBar, totalBar));
             }
         }
 
@@ -249,6 +254,9 @@ namespace TalriRix.Library.Tests
                 }
                 Assert.Equal(100, reports.Last().Total);
                 Assert.Equal(6 * 1048576 + 1123, reports.Last().Copied);
+
+                // A set of empty files has no total to divide by, and still copies.
+                Assert.True(Disk.CopyFilesMultithreaded(new[] { new FileInfo(TestSupport.WriteFile(source.Path, "empty", 0)) }, target.Path, Into(reports)));
             }
         }
 

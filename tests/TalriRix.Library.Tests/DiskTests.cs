@@ -71,6 +71,17 @@ namespace TalriRix.Library.Tests
                 Assert.False(Disk.ExistsSameFile(a, missing, out aExists, out missingExists));
                 Assert.True(aExists);
                 Assert.False(missingExists);
+
+                // Files are opened for reading only: the same file under two spellings, and files
+                // on read-only media.
+                Assert.True(Disk.CompareFiles(a, Path.Combine(folder.Path, "./a")));
+                using (LoopMount mount = new LoopMount())
+                {
+                    string f = TestSupport.WriteFile(mount.Path, "f", 3000);
+                    string g = TestSupport.WriteFile(mount.Path, "g", 3000);
+                    TestSupport.Run("mount", "-o remount,ro \"" + mount.Path + "\"");
+                    Assert.True(Disk.CompareFiles(f, g));
+                }
             }
         }
 

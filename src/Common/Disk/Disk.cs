@@ -108,8 +108,9 @@ namespace TalriRix.Library.Common.Disk
             {
                 ArrayList tempFiles = new ArrayList();
                 FileInfo[] tf1 = minfo.GetFiles("*.*", searchOption);
-                // The pattern and each file name are lower-cased, so the mask ignores case.
-                Regex r = new Regex(maskRegEx.ToLower());
+                // The mask is matched ignoring case, without lower-casing it, so escapes such as \D
+                // or \S keep their meaning.
+                Regex r = new Regex(maskRegEx, RegexOptions.IgnoreCase);
                 foreach (FileInfo f in tf1)
                 {
                     // Do not process hidden files
@@ -119,7 +120,7 @@ namespace TalriRix.Library.Common.Disk
                         // names that do not. For example, the mask "\.tmp$" with ExcludeMask
                         // copies every non-hidden file except names ending in ".tmp". Hidden files
                         // are left out in both modes.
-                        if (r.IsMatch(f.Name.ToLower()))
+                        if (r.IsMatch(f.Name))
                         {
                             if (maskSpec == FileMaskSpecification.IncludeMask)
                             {
@@ -236,7 +237,12 @@ namespace TalriRix.Library.Common.Disk
                         // case is logged and returns false.
                         File.Copy(sourceFile, targetFile);
                         totalBytesCopied += str1.Length;
-                        progressDelegate(100, (int)(100 * totalBytesCopied / totalBytesToCopy), totalBytesCopied, totalBytesToCopy, (DateTime.Now - startDateTime).TotalSeconds);
+                        // As in CopyFileProgress, a set with nothing to copy gets no report, which
+                        // keeps the division away from zero.
+                        if (totalBytesToCopy > 0)
+                        {
+                            progressDelegate(100, (int)(100 * totalBytesCopied / totalBytesToCopy), totalBytesCopied, totalBytesToCopy, (DateTime.Now - startDateTime).TotalSeconds);
+                        }
                         return true;
                     }
                     catch (Exception ex1)
@@ -272,14 +278,16 @@ namespace TalriRix.Library.Common.Disk
         /// <returns></returns>
         public static bool CopyFileProgress(string sourcePath, string targetPath, ProgressBar pgBar)
         {
-            // Any exception returns false with no logging. Streams already opened stay open on
-            // that path.
+            // Any exception is logged and returns false. Streams already opened are closed in
+            // finally.
+            FileStream fsSource = null;
+            FileStream fsDestination = null;
             try
             {
                 // Open Existing file as stream for reading
-                FileStream fsSource = new FileStream(sourcePath, FileMode.Open, FileAccess.Read);
+                fsSource = new FileStream(sourcePath, FileMode.Open, FileAccess.Read);
                 // Create new file with FileMode.Create flag passed
-                FileStream fsDestination = new FileStream(targetPath, FileMode.Create);
+                fsDestination = new FileStream(targetPath, FileMode.Create);
                 FileInfo f = new FileInfo(sourcePath);
                 // Progress bar iteration
                 int iIterations = (int)(f.Length / CopyFileChunkSize);
@@ -329,9 +337,21 @@ namespace TalriRix.Library.Common.Disk
                 // delegate overload copies the source's time instead.
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                ErrorLogger.WriteExceptionToLog(ex);
                 return false;
+            }
+            finally
+            {
+                if (fsSource != null)
+                {
+                    fsSource.Close();
+                }
+                if (fsDestination != null)
+                {
+                    fsDestination.Close();
+                }
             }
         }
 
@@ -347,9 +367,11 @@ namespace TalriRix.Library.Common.Disk
         
         public static bool CopyFileProgress(string sourcePath, string targetPath, ref long totalBytesCopied, long totalBytesToCopy, DateTime startTime, CopyFilesProgressDelegate progressDelegate, bool overwriteReadOnly = false)
         {
+            FileStream fsSource = null;
+            FileStream fsDestination = null;
             try
             {
-                FileStream fsSource = new FileStream(sourcePath, FileMode.Open, FileAccess.Read);
+                fsSource = new FileStream(sourcePath, FileMode.Open, FileAccess.Read);
 
                 // Without overwriteReadOnly, an existing read-only target makes the FileStream
                 // below throw, and the copy returns false. With the flag set, the attributes are
@@ -365,7 +387,7 @@ namespace TalriRix.Library.Common.Disk
 
                 // FileMode.Create truncates an existing writable target, so old content longer
                 // than the source is not left behind.
-                FileStream fsDestination = new FileStream(targetPath, FileMode.Create);
+                fsDestination = new FileStream(targetPath, FileMode.Create);
                 FileInfo f = new FileInfo(sourcePath);
 
                 byte[] byBuffer = new byte[CopyFileChunkSize];
@@ -413,6 +435,18 @@ namespace TalriRix.Library.Common.Disk
                 // bytes counted before the error.
                 ErrorLogger.WriteExceptionToLog(ex);
                 return false;
+            }
+            finally
+            {
+                // Streams left open by an error are closed here.
+                if (fsSource != null)
+                {
+                    fsSource.Close();
+                }
+                if (fsDestination != null)
+                {
+                    fsDestination.Close();
+                }
             }
         }
 
@@ -484,7 +518,9 @@ namespace TalriRix.Library.Common.Disk
         /// <param name="pgBarTotal"></param>
         public static bool CopyFilesProgress(FileInfo[] sourceFiles, string targetFolder, ProgressBar pgBarFile, ProgressBar pgBarTotal)
         {
-            bool returnValue = false;
+            // As in the delegate overload, the loop goes on after a failed file and returns false
+            // once any file has failed.
+            bool returnValue = true;
 
 
             // The total bar counts files, one step per file, regardless of their sizes.
@@ -500,7 +536,10 @@ namespace TalriRix.Library.Common.Disk
             foreach (FileInfo f in sourceFiles)
             {
                 // The per-file bar is reset by each call, so it restarts from zero for every file.
-                returnValue = CopyFileProgress(f.FullName, targetFolder + f.Name, pgBarFile);
+                if (!CopyFileProgress(f.FullName, targetFolder + f.Name, pgBarFile))
+                {
+                    returnValue = false;
+                }
                 if (pgBarTotal != null)
                 {
                     pgBarTotal.Value += 1;
@@ -634,11 +673,13 @@ namespace TalriRix.Library.Common.Disk
                 return true;
             }
 
-            // Exceptions from opening either file are not caught and reach the caller.
-            FileStream str1 = new FileStream(file1, FileMode.Open);
-            FileStream str2 = new FileStream(file2, FileMode.Open);
+            // Exceptions from opening either file are not caught and reach the caller. Both are
+            // opened for reading only, so read-only files and media can be compared.
+            FileStream str1 = new FileStream(file1, FileMode.Open, FileAccess.Read);
+            FileStream str2 = null;
             try
             {
+                str2 = new FileStream(file2, FileMode.Open, FileAccess.Read);
 
                 // Files of different lengths are rejected before any content is read.
                 if (str1.Length != str2.Length)
@@ -677,9 +718,12 @@ namespace TalriRix.Library.Common.Disk
             finally
             {
                 // Both streams are closed on every exit, including the early returns inside the
-                // try.
+                // try and a failure to open the second file.
                 str1.Close();
-                str2.Close();
+                if (str2 != null)
+                {
+                    str2.Close();
+                }
             }
         }
 
@@ -1100,7 +1144,7 @@ namespace TalriRix.Library.Common.Disk
 
                 // With hideTrueCrypt, a ready drive whose root contains a folder with that fixed
                 // name is left out, whatever the other filters say.
-                if (hideTrueCrypt && i.IsReady && Directory.Exists(i.RootDirectory.FullName + Path.DirectorySeparatorChar + "TrueCrypt"))
+                if (hideTrueCrypt && i.IsReady && Directory.Exists(Path.Combine(i.RootDirectory.FullName, "TrueCrypt")))
                 {
                     includeDrive = false;
                 }
