@@ -30,7 +30,7 @@ namespace TalriRix.Library.Tests
 
             Assert.Equal(new[] { "Patiënt", "Verzekering", "Huisarts" }, ((TabControl)Find(form, "tcData")).TabPages.Cast<TabPage>().Select(p => p.Text));
             Assert.Equal("Vries", Find(form, "tbFamilyName").Text);
-            Assert.Equal("de", Find(form, "tbPrefix").Text);
+            Assert.Equal("de", Find(form, "tbPrefixFamilyName").Text);
             Assert.Equal("van", Find(form, "tbPrefixMaidenName").Text);
             Assert.Equal("123456782", Find(form, "tbBSN").Text);
             Assert.Equal("7", Find(form, "tbInsComAddressHouseNumber").Text);

@@ -51,24 +51,23 @@ namespace TalriRix.Library.Database.Patient
             /// Filled by FamilyNamePrefix. It sits beside the family-name box, one row above the
             /// maiden-name prefix.
             /// </summary>
-            private TextBox tbPrefix;
-            private Label lblPrefix;
+            private TextBox tbPrefixFamilyName;
+            private Label lblPrefixFamilyName;
             private TextBox tbMaidenName;
             private Label lblMaidenName;
             private TextBox tbFamilyName;
             private Label lblFamilyName;
             private TextBox tbInitials;
             /// <summary>
-            /// Despite its name, this labels the initials box (tbInitials) with the text
-            /// "Voorletters".
+            /// Labels the initials box (tbInitials) with the text "Voorletters".
             /// </summary>
-            private Label lblName;
+            private Label lblInitials;
             private TextBox tbAddressZipCode;
             private Label lblAddressZipCode;
             private TextBox tbAddressHouseNumber;
             private Label lblAddressHouseNumber;
             private TextBox tbAddressStreet;
-            private Label lblAdressStreetName;
+            private Label lblAddressStreet;
             private Label lblAddress;
             private TextBox tbId;
             private Label lblId;
@@ -237,14 +236,13 @@ namespace TalriRix.Library.Database.Patient
             }
 
         /// <summary>
-        /// Writes to tbPrefix, the right-hand box in the family-name row, even though the property
-        /// and the box have different names.
+        /// Writes to tbPrefixFamilyName, the right-hand box in the family-name row.
         /// </summary>
         public string FamilyNamePrefix
             {
                 set
                 {
-                    this.tbPrefix.Text = value;
+                    this.tbPrefixFamilyName.Text = value;
                 }
             }
 
@@ -484,20 +482,20 @@ namespace TalriRix.Library.Database.Patient
                 this.lblPhoneHome = new Label();
                 this.tbPrefixMaidenName = new TextBox();
                 this.lblPrefixMaidenName = new Label();
-                this.tbPrefix = new TextBox();
-                this.lblPrefix = new Label();
+                this.tbPrefixFamilyName = new TextBox();
+                this.lblPrefixFamilyName = new Label();
                 this.tbMaidenName = new TextBox();
                 this.lblMaidenName = new Label();
                 this.tbFamilyName = new TextBox();
                 this.lblFamilyName = new Label();
                 this.tbInitials = new TextBox();
-                this.lblName = new Label();
+                this.lblInitials = new Label();
                 this.tbAddressZipCode = new TextBox();
                 this.lblAddressZipCode = new Label();
                 this.tbAddressHouseNumber = new TextBox();
                 this.lblAddressHouseNumber = new Label();
                 this.tbAddressStreet = new TextBox();
-                this.lblAdressStreetName = new Label();
+                this.lblAddressStreet = new Label();
                 this.lblAddress = new Label();
                 this.tbId = new TextBox();
                 this.lblId = new Label();
@@ -580,20 +578,20 @@ namespace TalriRix.Library.Database.Patient
                 this.tpPatient.Controls.Add(this.lblPhoneHome);
                 this.tpPatient.Controls.Add(this.tbPrefixMaidenName);
                 this.tpPatient.Controls.Add(this.lblPrefixMaidenName);
-                this.tpPatient.Controls.Add(this.tbPrefix);
-                this.tpPatient.Controls.Add(this.lblPrefix);
+                this.tpPatient.Controls.Add(this.tbPrefixFamilyName);
+                this.tpPatient.Controls.Add(this.lblPrefixFamilyName);
                 this.tpPatient.Controls.Add(this.tbMaidenName);
                 this.tpPatient.Controls.Add(this.lblMaidenName);
                 this.tpPatient.Controls.Add(this.tbFamilyName);
                 this.tpPatient.Controls.Add(this.lblFamilyName);
                 this.tpPatient.Controls.Add(this.tbInitials);
-                this.tpPatient.Controls.Add(this.lblName);
+                this.tpPatient.Controls.Add(this.lblInitials);
                 this.tpPatient.Controls.Add(this.tbAddressZipCode);
                 this.tpPatient.Controls.Add(this.lblAddressZipCode);
                 this.tpPatient.Controls.Add(this.tbAddressHouseNumber);
                 this.tpPatient.Controls.Add(this.lblAddressHouseNumber);
                 this.tpPatient.Controls.Add(this.tbAddressStreet);
-                this.tpPatient.Controls.Add(this.lblAdressStreetName);
+                this.tpPatient.Controls.Add(this.lblAddressStreet);
                 this.tpPatient.Controls.Add(this.lblAddress);
                 this.tpPatient.Controls.Add(this.tbId);
                 this.tpPatient.Controls.Add(this.lblId);
@@ -713,20 +711,20 @@ namespace TalriRix.Library.Database.Patient
                 this.lblPrefixMaidenName.TabIndex = 51;
                 this.lblPrefixMaidenName.Text = "voorvoegsel(s)";
                 this.lblPrefixMaidenName.TextAlign = System.Drawing.ContentAlignment.TopRight;
-                this.tbPrefix.Location = new System.Drawing.Point(431, 107);
-                this.tbPrefix.Margin = new Padding(4);
-                this.tbPrefix.Name = "tbPrefix";
-                this.tbPrefix.ReadOnly = true;
-                this.tbPrefix.Size = new System.Drawing.Size(121, 22);
-                this.tbPrefix.TabIndex = 50;
-                this.lblPrefix.AutoSize = true;
-                this.lblPrefix.Location = new System.Drawing.Point(321, 111);
-                this.lblPrefix.Margin = new Padding(4, 0, 4, 0);
-                this.lblPrefix.Name = "lblPrefix";
-                this.lblPrefix.Size = new System.Drawing.Size(102, 17);
-                this.lblPrefix.TabIndex = 49;
-                this.lblPrefix.Text = "voorvoegsel(s)";
-                this.lblPrefix.TextAlign = System.Drawing.ContentAlignment.TopRight;
+                this.tbPrefixFamilyName.Location = new System.Drawing.Point(431, 107);
+                this.tbPrefixFamilyName.Margin = new Padding(4);
+                this.tbPrefixFamilyName.Name = "tbPrefixFamilyName";
+                this.tbPrefixFamilyName.ReadOnly = true;
+                this.tbPrefixFamilyName.Size = new System.Drawing.Size(121, 22);
+                this.tbPrefixFamilyName.TabIndex = 50;
+                this.lblPrefixFamilyName.AutoSize = true;
+                this.lblPrefixFamilyName.Location = new System.Drawing.Point(321, 111);
+                this.lblPrefixFamilyName.Margin = new Padding(4, 0, 4, 0);
+                this.lblPrefixFamilyName.Name = "lblPrefixFamilyName";
+                this.lblPrefixFamilyName.Size = new System.Drawing.Size(102, 17);
+                this.lblPrefixFamilyName.TabIndex = 49;
+                this.lblPrefixFamilyName.Text = "voorvoegsel(s)";
+                this.lblPrefixFamilyName.TextAlign = System.Drawing.ContentAlignment.TopRight;
                 this.tbMaidenName.Location = new System.Drawing.Point(107, 139);
                 this.tbMaidenName.Margin = new Padding(4);
                 this.tbMaidenName.Name = "tbMaidenName";
@@ -759,13 +757,13 @@ namespace TalriRix.Library.Database.Patient
                 this.tbInitials.ReadOnly = true;
                 this.tbInitials.Size = new System.Drawing.Size(205, 22);
                 this.tbInitials.TabIndex = 44;
-                this.lblName.AutoSize = true;
-                this.lblName.Location = new System.Drawing.Point(16, 79);
-                this.lblName.Margin = new Padding(4, 0, 4, 0);
-                this.lblName.Name = "lblName";
-                this.lblName.Size = new System.Drawing.Size(77, 17);
-                this.lblName.TabIndex = 43;
-                this.lblName.Text = "Voorletters";
+                this.lblInitials.AutoSize = true;
+                this.lblInitials.Location = new System.Drawing.Point(16, 79);
+                this.lblInitials.Margin = new Padding(4, 0, 4, 0);
+                this.lblInitials.Name = "lblInitials";
+                this.lblInitials.Size = new System.Drawing.Size(77, 17);
+                this.lblInitials.TabIndex = 43;
+                this.lblInitials.Text = "Voorletters";
                 this.tbAddressZipCode.Location = new System.Drawing.Point(107, 265);
                 this.tbAddressZipCode.Margin = new Padding(4);
                 this.tbAddressZipCode.Name = "tbAddressZipCode";
@@ -798,13 +796,13 @@ namespace TalriRix.Library.Database.Patient
                 this.tbAddressStreet.ReadOnly = true;
                 this.tbAddressStreet.Size = new System.Drawing.Size(285, 22);
                 this.tbAddressStreet.TabIndex = 38;
-                this.lblAdressStreetName.AutoSize = true;
-                this.lblAdressStreetName.Location = new System.Drawing.Point(29, 237);
-                this.lblAdressStreetName.Margin = new Padding(4, 0, 4, 0);
-                this.lblAdressStreetName.Name = "lblAdressStreetName";
-                this.lblAdressStreetName.Size = new System.Drawing.Size(46, 17);
-                this.lblAdressStreetName.TabIndex = 37;
-                this.lblAdressStreetName.Text = "Straat";
+                this.lblAddressStreet.AutoSize = true;
+                this.lblAddressStreet.Location = new System.Drawing.Point(29, 237);
+                this.lblAddressStreet.Margin = new Padding(4, 0, 4, 0);
+                this.lblAddressStreet.Name = "lblAddressStreet";
+                this.lblAddressStreet.Size = new System.Drawing.Size(46, 17);
+                this.lblAddressStreet.TabIndex = 37;
+                this.lblAddressStreet.Text = "Straat";
                 this.lblAddress.AutoSize = true;
                 this.lblAddress.Location = new System.Drawing.Point(16, 206);
                 this.lblAddress.Margin = new Padding(4, 0, 4, 0);
