@@ -85,7 +85,7 @@ namespace TalriRix.Library.Common.Disk
                 Directory.CreateDirectory(destPath);
             }
 
-            DirectoryInfo minfo = new DirectoryInfo(sourcePath);
+            DirectoryInfo sourceDir = new DirectoryInfo(sourcePath);
 
             // With includeSubDirs the file list covers the whole tree, and the relative part of
             // each path recreates the subfolders under destPath.
@@ -102,16 +102,16 @@ namespace TalriRix.Library.Common.Disk
             // expression, not as a wildcard.
             if (maskRegEx == "*.*")
             {
-                files = minfo.GetFiles("*.*", searchOption);
+                files = sourceDir.GetFiles("*.*", searchOption);
             }
             else
             {
                 ArrayList tempFiles = new ArrayList();
-                FileInfo[] tf1 = minfo.GetFiles("*.*", searchOption);
+                FileInfo[] allFiles = sourceDir.GetFiles("*.*", searchOption);
                 // The mask is matched ignoring case, without lower-casing it, so escapes such as \D
                 // or \S keep their meaning.
                 Regex r = new Regex(maskRegEx, RegexOptions.IgnoreCase);
-                foreach (FileInfo f in tf1)
+                foreach (FileInfo f in allFiles)
                 {
                     // Do not process hidden files
                     if ((f.Attributes & FileAttributes.Hidden) != FileAttributes.Hidden)
@@ -142,12 +142,12 @@ namespace TalriRix.Library.Common.Disk
             long totalBytesCopied = 0;
             DateTime startTime = DateTime.Now;
 
-            foreach (FileInfo k in files)
+            foreach (FileInfo file in files)
             {
                 // Example: source "C:\Data\", target "E:\Backup\" and file "C:\Data\Sub\a.txt"
                 // give "E:\Backup\Sub\a.txt". The prefix is removed by length, so sourcePath must
                 // be absolute and spelled the way FullName reports it.
-                string destfilepath = destPath + k.FullName.Remove(0, sourcePath.Length);
+                string destfilepath = destPath + file.FullName.Remove(0, sourcePath.Length);
 
                 if (!Directory.Exists(Path.GetDirectoryName(destfilepath)))
                 {
@@ -156,7 +156,7 @@ namespace TalriRix.Library.Common.Disk
 
                 // totalBytesCopied is passed by ref, so each file adds its bytes to the running
                 // total that later files report from.
-                returnValue = CopyFileProgress(k.FullName, destfilepath, ref totalBytesCopied, totalFileSize, startTime, progressDelegate, overwriteReadOnly);
+                returnValue = CopyFileProgress(file.FullName, destfilepath, ref totalBytesCopied, totalFileSize, startTime, progressDelegate, overwriteReadOnly);
 
                 // If a copy error occurs, break of the loop
                 if (returnValue == false)
@@ -938,8 +938,8 @@ namespace TalriRix.Library.Common.Disk
         public static DriveInfo[] GetRemovableDrives()
         {
             ArrayList returnValue = new ArrayList();
-            DriveInfo[] siArray = DriveInfo.GetDrives();
-            foreach (DriveInfo d in siArray)
+            DriveInfo[] diArray = DriveInfo.GetDrives();
+            foreach (DriveInfo d in diArray)
             {
                 if (d.DriveType == DriveType.Removable)
                 {
@@ -1136,15 +1136,15 @@ namespace TalriRix.Library.Common.Disk
         {
             // The tree is rebuilt from scratch on every call, so earlier expansions are lost.
             tv.Nodes.Clear();
-            DriveInfo[] infoArr = DriveInfo.GetDrives();
+            DriveInfo[] drives = DriveInfo.GetDrives();
 
-            foreach (DriveInfo i in infoArr)
+            foreach (DriveInfo drive in drives)
             {
                 bool includeDrive = true;
 
                 // With hideTrueCrypt, a ready drive whose root contains a folder with that fixed
                 // name is left out, whatever the other filters say.
-                if (hideTrueCrypt && i.IsReady && Directory.Exists(Path.Combine(i.RootDirectory.FullName, "TrueCrypt")))
+                if (hideTrueCrypt && drive.IsReady && Directory.Exists(Path.Combine(drive.RootDirectory.FullName, "TrueCrypt")))
                 {
                     includeDrive = false;
                 }
@@ -1153,14 +1153,14 @@ namespace TalriRix.Library.Common.Disk
                 // their own. A drive needs to pass every check.
                 if (removableDrivesOnly)
                 {
-                    if (i.DriveType != DriveType.Removable)
+                    if (drive.DriveType != DriveType.Removable)
                     {
                         includeDrive = false;
                     }
                 }
                 if (!includeNetworkDrives)
                 {
-                    if (i.DriveType == DriveType.Network)
+                    if (drive.DriveType == DriveType.Network)
                     {
                         includeDrive = false;
                     }
@@ -1169,13 +1169,13 @@ namespace TalriRix.Library.Common.Disk
                 if (includeDrive)
                 {
                     // Drives that are not ready, such as an empty card reader, get no node at all.
-                    if (i.IsReady)
+                    if (drive.IsReady)
                     {
-                        TreeNode dirNode = tv.Nodes.Add(i.RootDirectory.FullName);
+                        TreeNode dirNode = tv.Nodes.Add(drive.RootDirectory.FullName);
 
                         try
                         {
-                            DirectoryInfo[] sub = i.RootDirectory.GetDirectories();
+                            DirectoryInfo[] sub = drive.RootDirectory.GetDirectories();
                             if (sub.Length > 0)
                             {
                                 // The placeholder gives the root node an expand glyph without
