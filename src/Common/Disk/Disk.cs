@@ -329,9 +329,9 @@ namespace TalriRix.Library.Common.Disk
                     }
                     // If bytes read are greater than zero continue
                 } while (iBytesRead > 0);
-                // Close the sourcL File Stream
+                // Close the source File Stream
                 fsSource.Close();
-                // Close the destinatioN File Stream
+                // Close the destination File Stream
                 fsDestination.Close();
                 // This overload leaves the target's last-write time at the moment of copying. The
                 // delegate overload copies the source's time instead.
@@ -415,7 +415,7 @@ namespace TalriRix.Library.Common.Disk
                         // The callback runs once per read, including the final zero-byte read, so
                         // the last report repeats the previous one. Example: a 153,600-byte file
                         // gives reports at 42, 85, 100 and 100 percent.
-                        progressDelegate((int) (((double) totalReadFile / (double) f.Length) * 100), (int) (((double) totalBytesCopied / (double) totalBytesToCopy) * 100), totalBytesCopied, totalBytesToCopy, interval.TotalSeconds);
+                        progressDelegate((int) (((double) totalReadFile / f.Length) * 100), (int) (((double) totalBytesCopied / totalBytesToCopy) * 100), totalBytesCopied, totalBytesToCopy, interval.TotalSeconds);
                     }
 
                 } while (iBytesRead > 0);
@@ -810,7 +810,6 @@ namespace TalriRix.Library.Common.Disk
         /// <returns></returns>
         public static string GetCheckSum(string file, bool useMemoryStream)
         {
-            string checkSumValue;
             // With useMemoryStream the whole file is read into memory before hashing. Otherwise
             // the hash is computed while reading from disk.
             if (useMemoryStream)
@@ -821,8 +820,7 @@ namespace TalriRix.Library.Common.Disk
                     byte[] hashArray = md5.ComputeHash(stream);
                     // BitConverter.ToString writes the 16 MD5 bytes as upper-case hex pairs joined
                     // by hyphens, 47 characters in all.
-                    checkSumValue = BitConverter.ToString(hashArray);
-                    return checkSumValue;
+                    return BitConverter.ToString(hashArray);
                 }
             }
             else
@@ -831,8 +829,7 @@ namespace TalriRix.Library.Common.Disk
                 {
                     var md5 = System.Security.Cryptography.MD5.Create();
                     byte[] hashArray = md5.ComputeHash(stream);
-                    checkSumValue = BitConverter.ToString(hashArray);
-                    return checkSumValue;
+                    return BitConverter.ToString(hashArray);
                 }
             }
         }
@@ -851,9 +848,8 @@ namespace TalriRix.Library.Common.Disk
                 return -1;
             }
             DirectoryInfo d = new DirectoryInfo(path);
-            FileInfo[] fi;
             // The sum covers every file in every subfolder, hidden ones included.
-            fi = d.GetFiles("*.*", SearchOption.AllDirectories);
+            FileInfo[] fi = d.GetFiles("*.*", SearchOption.AllDirectories);
             return GetTotalFileSize(fi);
         }
 
@@ -1264,10 +1260,10 @@ namespace TalriRix.Library.Common.Disk
         }
 
         /// <summary>
-        /// 65536 bytes (ushort.MaxValue + 1). This is the buffer size for both CopyFileProgress
+        /// 64 KiB (65536 bytes). This is the buffer size for both CopyFileProgress
         /// overloads and the step size of the progress-bar variant.
         /// </summary>
-        private const int CopyFileChunkSize = ushort.MaxValue + 1;
+        private const int CopyFileChunkSize = 64 * 1024;
 
         #region Formatting
 
